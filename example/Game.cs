@@ -9,6 +9,7 @@ using UnityEngine.SceneManagement;
 public static class Game
 {
     static string[] words;
+    const float swipeDistance = 40;
 
     static void Main(string[] args)
     {
@@ -34,13 +35,13 @@ public static class Game
     // One action of the player: a button's method name, "click <object>", "tap", "swipe" or "escape".
     public static void Do(string action)
     {
-        if (action.StartsWith("click "))
+        if (action.StartsWith("click ") && Find(action.Substring(6)) != null)
         {
             Find(action.Substring(6)).SendMessage("OnMouseDown");
         }
         else if (action == "tap" || action == "swipe")
         {
-            Touch(new Vector2(50, 50), new Vector2(action == "tap" ? 50 : 50 + Find("picture").GetComponent<AnimScript>().maxSwipeDist, 50));
+            Touch(new Vector2(50, 50), new Vector2(action == "tap" ? 50 : 50 + swipeDistance, 50));
             return;
         }
         else if (action == "escape")
@@ -158,7 +159,7 @@ public static class Game
         GameObject picture = new GameObject("picture");
         picture.AddComponent<SpriteRenderer>();
         picture.AddComponent<ImageCon>().ObjectImages = Sprites();
-        picture.AddComponent<AnimScript>().maxSwipeDist = 40;
+        picture.AddComponent<AnimScript>().maxSwipeDist = swipeDistance;
         picture.AddComponent<Animator>();
         picture.AddComponent<Rigidbody2D>();
         picture.AddComponent<Collider2D>().max = new Vector2(100, 100);
