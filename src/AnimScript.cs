@@ -18,7 +18,7 @@ public class AnimScript : MonoBehaviour
 
     private Rigidbody2D rb;
     public Animator anim;
-    string[] animations = { "0", "1", "2", "3", "4", "5", "6","7","8","8","9","10"};
+    string[] animations = { "0", "1", "2", "3", "4", "5", "6","7","8","9","10","11"};
     int animationnumber;
     private void Start()
     {
