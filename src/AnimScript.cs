@@ -31,7 +31,7 @@ public class AnimScript : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        animationnumber = Random.Range(0, 12);
+        animationnumber = Random.Range(0, animations.Length);
         if (Input.touchCount > 0)
         {
             Touch touch = Input.GetTouch(0);
